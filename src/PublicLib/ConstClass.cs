@@ -20,7 +20,7 @@ namespace PublicLib
         #region [1]. 경로/주소 ..
         public static string _RUN_PATH;
         public static string _MODULE_PATH;
-        public static string _PATH = AppDomain.CurrentDomain.BaseDirectory + "images" + Path.DirectorySeparatorChar;
+        public static string _PATH = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "images") + Path.DirectorySeparatorChar;
         public static string _TEMP_PATH = Path.GetTempPath();
         public static string _TEMP_FILE_HEADER;
         public static string _DEFAULT_URL;

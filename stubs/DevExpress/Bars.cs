@@ -383,7 +383,7 @@ namespace DevExpress.XtraBars
             {
                 bar.IsMenu = bar == MainMenu;
                 bar.IsStatus = bar == StatusBar;
-                bar.Strip = bar.IsMenu ? new MenuStrip() : bar.IsStatus ? new StatusStrip() : new ToolStrip { GripStyle = ToolStripGripStyle.Hidden, ImageScalingSize = new Size(32, 32) };
+                bar.Strip = bar.IsMenu ? new MenuStrip() : bar.IsStatus ? new StatusStrip() : new ToolStrip { GripStyle = ToolStripGripStyle.Hidden, AutoSize = false, Height = 52 };
                 bar.Strip.Dock = bar.DockStyle == BarDockStyle.Bottom ? System.Windows.Forms.DockStyle.Bottom : System.Windows.Forms.DockStyle.Top;
                 if (BarAndDockingController.ItemsFont != null) bar.Strip.Font = BarAndDockingController.ItemsFont;
                 bar.Render();
@@ -392,7 +392,7 @@ namespace DevExpress.XtraBars
                 else if (m_Form != null) m_Form.Controls.Add(bar.Strip);
             }
             foreach (BarDockControl dock in m_DockControls)
-                dock.Height = dock.Controls.Cast<Control>().Sum(c => c.PreferredSize.Height);
+                dock.Height = dock.Controls.Cast<Control>().Sum(c => c.Height);
             if (m_Form != null && MainMenu != null) m_Form.MainMenuStrip = MainMenu.Strip as MenuStrip;
         }
 
@@ -400,7 +400,7 @@ namespace DevExpress.XtraBars
         {
             foreach (Bar bar in Bars.Where(b => b.Strip != null)) bar.Strip.Font = font;
             foreach (BarDockControl dock in m_DockControls)
-                dock.Height = dock.Controls.Cast<Control>().Sum(c => c.PreferredSize.Height);
+                dock.Height = dock.Controls.Cast<Control>().Sum(c => c.Height);
         }
     }
 

@@ -154,13 +154,14 @@ namespace DevExpress.XtraEditors
 
     public class LabelControl : Label
     {
-        public LabelControl() { Appearance = new AppearanceObject(this); }
+        public LabelControl() { Appearance = new AppearanceObject(this); AutoSize = true; }
         public AppearanceObject Appearance { get; private set; }
         public LabelAutoSizeMode AutoSizeMode { get { return AutoSize ? LabelAutoSizeMode.Default : LabelAutoSizeMode.None; } set { AutoSize = value != LabelAutoSizeMode.None; } }
         protected override void OnPaint(PaintEventArgs e)
         {
             HorzAlignment h = Appearance.TextOptions.HAlignment;
-            TextAlign = h == HorzAlignment.Far ? ContentAlignment.MiddleRight : h == HorzAlignment.Center ? ContentAlignment.MiddleCenter : ContentAlignment.MiddleLeft;
+            ContentAlignment align = h == HorzAlignment.Far ? ContentAlignment.MiddleRight : h == HorzAlignment.Center ? ContentAlignment.MiddleCenter : ContentAlignment.MiddleLeft;
+            if (TextAlign != align) TextAlign = align;
             base.OnPaint(e);
         }
     }
