@@ -52,6 +52,25 @@ namespace Tests
             return target.GetType().GetMethod(name, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic).Invoke(target, args);
         }
 
+        /// <summary>막대 항목을 마우스로 누른 것처럼 ItemClick 을 일으킨다</summary>
+        public static void ClickItem(DevExpress.XtraBars.BarItem item)
+        {
+            typeof(DevExpress.XtraBars.BarItem).GetMethod("PerformClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(item, new object[] { item.Links.FirstOrDefault() });
+        }
+
+        /// <summary>주 메뉴에서 글자로 찾아 누른다</summary>
+        public static void ClickMenu(Form form, params string[] path)
+        {
+            ToolStripItemCollection items = form.MainMenuStrip.Items;
+            ToolStripMenuItem found = null;
+            foreach (string text in path)
+            {
+                found = items.OfType<ToolStripMenuItem>().First(i => i.Text == text);
+                items = found.DropDownItems;
+            }
+            found.PerformClick();
+        }
+
         /// <summary>cond 가 참이 될 때까지 메시지를 처리한다</summary>
         public static void Pump(Func<bool> cond, int ms = 15000)
         {
@@ -61,7 +80,7 @@ namespace Tests
                 Application.DoEvents();
                 Thread.Sleep(10);
             }
-            Assert.True(cond(), "시간 초과");
+            Assert.True(cond(), "시간 초과: " + string.Join(" / ", Messages));
         }
 
         /// <summary>열린 메시지 상자에 Answer 로 답하고, 내용을 Messages 에 남기는 타이머</summary>
@@ -107,6 +126,7 @@ namespace Tests
             EnsureServer();
             Messages.Clear();
             Answer = text => DialogResult.Yes;
+            Microsoft.Win32.Registry.CurrentUser.CreateSubKey("Software\\BRINOLIN").SetValue("LANG", "ko-KR");
             typeof(SplashClass).GetField("_SPLASH_FORM", BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, null);
             System.Windows.Forms.Timer timer = Watch(login => FillLogin(login, comp, id, pwd));
             MainForm main = new MainForm();

@@ -47,7 +47,6 @@ namespace BRINOLIN
             // 
             // defaultLookAndFeel_Main
             // 
-            this.defaultLookAndFeel_Main.LookAndFeel.SkinName = "Visual Studio 2013 Dark";
             this.defaultLookAndFeel_Main.LookAndFeel.TouchUIMode = DevExpress.LookAndFeel.TouchUIMode.True;
             // 
             // progressPanel_Running

@@ -19,7 +19,7 @@ namespace BRINOLIN
 
         public static void CloseSplash()
         {
-            if (_SPLASH_FORM != null)
+            if (_SPLASH_FORM != null && !_SPLASH_FORM.IsDisposed)
             {
                 _SPLASH_FORM.CloseSplash();
             }

@@ -55,7 +55,11 @@ namespace DevExpress.XtraTreeList.Nodes
             set
             {
                 m_Expanded = value;
-                if (View != null && View.IsExpanded != value) { if (value) View.Expand(); else View.Collapse(); }
+                if (View == null || View.IsExpanded == value) return;
+                TreeView tree = View.TreeView;
+                if (tree != null) tree.BeginUpdate();   // 화면 스크롤 없이 다시 그린다
+                if (value) View.Expand(); else View.Collapse();
+                if (tree != null) tree.EndUpdate();
             }
         }
         internal void SetExpandedFromView(bool value) { m_Expanded = value; }
