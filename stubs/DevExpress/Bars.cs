@@ -206,8 +206,13 @@ namespace DevExpress.XtraBars
         internal override ToolStripItem CreateView(BarItemLink link, bool inMenu, bool inStatus)
         {
             ToolStripItem view = base.CreateView(link, inMenu, inStatus);
-            if (view is ToolStripButton) { view.AutoSize = false; view.Size = new Size(Math.Max(MinSize.Width, 64), 48); }
+            if (view is ToolStripButton) view.AutoSize = false;
             return view;
+        }
+        internal override void UpdateView(BarItemLink link, ToolStripItem view)
+        {
+            base.UpdateView(link, view);
+            if (!view.AutoSize) view.Size = new Size(Math.Max(MinSize.Width, view.GetPreferredSize(Size.Empty).Width + 8), 48);
         }
     }
 

@@ -28,7 +28,22 @@ namespace DevExpress.XtraGrid.Columns
         private string m_FieldName;
         internal DataGridViewTextBoxColumn View = new DataGridViewTextBoxColumn { SortMode = DataGridViewColumnSortMode.NotSortable, AutoSizeMode = DataGridViewAutoSizeColumnMode.Fill };
         public string Caption { get { return View.HeaderText; } set { View.HeaderText = value; } }
-        public string FieldName { get { return m_FieldName; } set { m_FieldName = value; View.DataPropertyName = value; } }
+        public string FieldName
+        {
+            get { return m_FieldName; }
+            set
+            {
+                m_FieldName = value;
+                View.DataPropertyName = value;
+                DataGridView grid = View.DataGridView;
+                if (grid == null || grid.DataSource == null) return;
+                int row = grid.CurrentCell == null ? -1 : grid.CurrentCell.RowIndex;   // 바뀐 필드로 다시 묶는다
+                object source = grid.DataSource;
+                grid.DataSource = null;
+                grid.DataSource = source;
+                if (row >= 0 && row < grid.Rows.Count) grid.CurrentCell = grid.Rows[row].Cells[View.Index];
+            }
+        }
         public string Name { get { return View.Name; } set { View.Name = value; } }
         public bool Visible { get { return View.Visible; } set { View.Visible = value; } }
         public int VisibleIndex { get; set; }
