@@ -21,11 +21,18 @@ namespace Tests
         public static readonly List<string> Messages = new List<string>();
         public static Func<string, DialogResult> Answer = text => DialogResult.Yes;
 
-        public static void EnsureServer()
+        /// <summary>프로그램 설정의 DEFAULT_URL 에서 서버 대체를 띄운다</summary>
+        public static string EnsureServer()
         {
-            if (s_Server != null) return;
-            s_Server = new CommonService.Server(AppDomain.CurrentDomain.BaseDirectory, "http://localhost:8090");
-            s_Server.Start();
+            object settings = typeof(MainForm).Assembly.GetType("BRINOLIN.Properties.Settings").GetProperty("Default").GetValue(null);
+            string url = (string)settings.GetType().GetProperty("DEFAULT_URL").GetValue(settings);
+            if (s_Server == null)
+            {
+                CommonService.Server server = new CommonService.Server(AppDomain.CurrentDomain.BaseDirectory, url);
+                server.Start();
+                s_Server = server;
+            }
+            return url;
         }
 
         public static object Get(object target, string name)
@@ -89,7 +96,16 @@ namespace Tests
             System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 50 };
             timer.Tick += (sender, e) =>
             {
-                foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
+                Form[] forms;
+                try
+                {
+                    forms = Application.OpenForms.Cast<Form>().ToArray();
+                }
+                catch (InvalidOperationException)
+                {
+                    return;   // 스플래시 스레드가 폼 목록을 바꾸는 중
+                }
+                foreach (Form form in forms)
                 {
                     if (form.GetType().Name == "MessageBoxForm" && form.Visible && form.Tag == null)
                     {

@@ -16,11 +16,13 @@ namespace Tests
     /// </summary>
     public class RuleTests
     {
+        private readonly string m_Url;
+
         public RuleTests()
         {
-            EnsureServer();
-            ConstClass._SERVICE_URL = "http://localhost:8090/service";
-            ConstClass._UPDATE_SERVICE = "http://localhost:8090/update";
+            m_Url = EnsureServer();
+            ConstClass._SERVICE_URL = m_Url + "/service";
+            ConstClass._UPDATE_SERVICE = m_Url + "/update";
             ConstClass._USER = "BRINOLIN";
             ConstClass._MD5 = new FileHashCalc();
             ClientClass.initClient();
@@ -34,13 +36,13 @@ namespace Tests
         [Fact]
         public void Client_ServerDownOrErrorAnswerComesBackAsError()
         {
-            ConstClass._SERVICE_URL = "http://localhost:8091/service";
+            ConstClass._SERVICE_URL = "http://localhost:1/service";
             ResultData down = ClientClass.GetData("GetCompanyListForLogin", null);
             Assert.True(down.isError);
             Assert.False(string.IsNullOrEmpty(down.ResultValue));
             Assert.True(ClientClass.GetMultiLanguage().isError);
 
-            ConstClass._SERVICE_URL = "http://localhost:8090/service";
+            ConstClass._SERVICE_URL = m_Url + "/service";
             Assert.Equal("알 수 없는 프로시저입니다: NoSuchProc", ClientClass.GetData("NoSuchProc", null).ResultValue);
             Assert.Equal("파라미터가 없습니다: USR_ID", ClientClass.GetData("GetMainMenuList", null).ResultValue);
             Assert.Equal("MODE 는 1 또는 2 입니다: 3", ClientClass.GetData("SaveFavoriteMenu", new[] { P("USR_ID", "admin"), P("MENU_ID", "2010"), P("MODE", 3) }).ResultValue);

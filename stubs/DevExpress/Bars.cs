@@ -212,7 +212,7 @@ namespace DevExpress.XtraBars
         internal override void UpdateView(BarItemLink link, ToolStripItem view)
         {
             base.UpdateView(link, view);
-            if (!view.AutoSize) view.Size = new Size(Math.Max(MinSize.Width, view.GetPreferredSize(Size.Empty).Width + 8), 48);
+            if (!view.AutoSize) view.Size = new Size(Math.Max(MinSize.Width, TextRenderer.MeasureText(view.Text, view.Font).Width + 24), 48);
         }
     }
 

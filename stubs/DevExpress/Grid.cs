@@ -208,6 +208,11 @@ namespace DevExpress.XtraGrid
             BorderStyle = BorderStyle.None;
             CellBorderStyle = DataGridViewCellBorderStyle.None;
         }
+        // Enter 는 행을 옮기지 않고 KeyPress 로만 전한다
+        protected override bool ProcessDataGridViewKey(KeyEventArgs e)
+        {
+            return e.KeyCode == Keys.Enter || base.ProcessDataGridViewKey(e);
+        }
         public List<BaseView> ViewCollection { get; } = new List<BaseView>();
         public object MenuManager { get; set; }
         public BaseView MainView { get; set; }
