@@ -143,8 +143,15 @@ namespace Tests
             Messages.Clear();
             Answer = text => DialogResult.Yes;
             Microsoft.Win32.Registry.CurrentUser.CreateSubKey("Software\\BRINOLIN").SetValue("LANG", "ko-KR");
+            return Launch(login => FillLogin(login, comp, id, pwd));
+        }
+
+        /// <summary>onLogin 이 로그인 창을 다루는 동안 MainForm 을 만들고 보여준다</summary>
+        public static MainForm Launch(Action<LoginForm> onLogin)
+        {
+            EnsureServer();
             typeof(SplashClass).GetField("_SPLASH_FORM", BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, null);
-            System.Windows.Forms.Timer timer = Watch(login => FillLogin(login, comp, id, pwd));
+            Watch(onLogin);
             MainForm main = new MainForm();
             main.Show();
             Pump(() => !Get<bool>(main, "m_Loading") && Get<DevExpress.XtraBars.Bar>(main, "bar_MainMenu").ItemLinks.Count > 1);

@@ -39,12 +39,11 @@ namespace Tests
         [Fact]
         public void J01_Start_ShowsSplashThenLoginWithLanguagesCompaniesAndSavedId()
         {
-            EnsureServer();
             ConstClass._REG = Microsoft.Win32.Registry.CurrentUser.CreateSubKey("Software\\BRINOLIN");
             ConstClass._REG.SetValue("COMP_CD", "0002");
             ConstClass._REG.SetValue("USR_ID", "kim");
             LoginForm seen = null;
-            System.Windows.Forms.Timer timer = Watch(login =>
+            m_Main = Launch(login =>
             {
                 seen = login;
                 Assert.Equal(5, Get<ComboBox>(login, "lookUpEdit_Language").Items.Count);
@@ -53,11 +52,6 @@ namespace Tests
                 Assert.Equal("kim", Get<TextBox>(login, "textEdit_LOGIN_ID").Text);
                 FillLogin(login, "0002", "kim", "5678");
             });
-            typeof(SplashClass).GetField("_SPLASH_FORM", System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.NonPublic).SetValue(null, null);
-            m_Main = new MainForm();
-            m_Main.Show();
-            Pump(() => !F<bool>("m_Loading"));
-            timer.Stop();
             Assert.NotNull(seen);
             Pump(() => !Application.OpenForms.OfType<SplashForm>().Any(f => f.Visible));
         }
@@ -65,9 +59,8 @@ namespace Tests
         [Fact]
         public void J02_Login_ChecksFieldsPasswordAndSavesIdAndLanguage()
         {
-            EnsureServer();
             Messages.Clear();
-            Watch(login =>
+            m_Main = Launch(login =>
             {
                 FillLogin(login, null, "admin", "1234");
                 FillLogin(login, "0001", "", "1234");
@@ -78,10 +71,6 @@ namespace Tests
                 Assert.Equal("ID", Get<Label>(login, "labelControl_LOGIN_ID").Text);
                 FillLogin(login, "0001", "admin", "1234");
             });
-            typeof(SplashClass).GetField("_SPLASH_FORM", System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.NonPublic).SetValue(null, null);
-            m_Main = new MainForm();
-            m_Main.Show();
-            Pump(() => !F<bool>("m_Loading"));
             Assert.Equal(new[] { "사업장을 선택하십시오.", "아이디를 입력하십시오.", "비밀번호를 입력하십시오.", "아이디 또는 비밀번호가 틀렸습니다." }, Messages.ToArray());
             Assert.Equal("", ConstClass._REG.GetValue("USR_ID"));
             Assert.Equal("en-US", ConstClass._REG.GetValue("LANG"));
@@ -292,6 +281,7 @@ namespace Tests
             Stop(m_Main);
             m_Main = Start();
             Assert.Equal("http://localhost:8089/remote", ConstClass._REMOTE_URL);
+            Assert.Equal("admin", ConstClass._REG.GetValue("USR_ID"));   // 아이디 저장
         }
 
         [Fact]
@@ -327,17 +317,12 @@ namespace Tests
             File.Delete(MODULE);
             File.WriteAllText(Application.StartupPath + "\\debug.ini", "sys\n");
             ConstClass._DEBUG_MODE = true;
-            EnsureServer();
-            Watch(login =>
+            m_Main = Launch(login =>
             {
                 Assert.Equal("admin", Get<TextBox>(login, "textEdit_LOGIN_ID").Text);
                 Assert.Equal("0001", Get<DevExpress.XtraEditors.LookUpEdit>(login, "lookUpEdit_COMP_CD").EditValue);
                 FillLogin(login, "0001", "admin", "1234");
             });
-            typeof(SplashClass).GetField("_SPLASH_FORM", System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.NonPublic).SetValue(null, null);
-            m_Main = new MainForm();
-            m_Main.Show();
-            Pump(() => !F<bool>("m_Loading"));
             Messages.Clear();
             ClickItem(F<BarItem>("barButtonItem_MyInfo"));
             Assert.False(File.Exists(MODULE));

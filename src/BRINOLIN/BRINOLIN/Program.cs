@@ -13,7 +13,12 @@ namespace BRINOLIN
         {
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
-            Application.Run(new MainForm());
+            // 서버에 연결하지 못하면 메인 폼은 메시지를 보여준 뒤 스스로 닫힌다
+            MainForm main = new MainForm();
+            if (!main.IsDisposed)
+            {
+                Application.Run(main);
+            }
         }
     }
 }
