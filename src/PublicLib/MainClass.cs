@@ -31,12 +31,11 @@ namespace PublicLib
             }
 
             // 같은 내용의 모듈은 한번만 읽는다 (파일은 잠그지 않아 새 버전을 내려받을 수 있다)
-            byte[] bytes = File.ReadAllBytes(physicalFile);
             String key = ConstClass._MD5.GetMD5HashFromFile(physicalFile);
             Assembly asm;
             if (!m_Modules.TryGetValue(key, out asm))
             {
-                asm = Assembly.Load(bytes);
+                asm = Assembly.Load(File.ReadAllBytes(physicalFile));
                 m_Modules[key] = asm;
             }
 
