@@ -64,12 +64,7 @@ namespace CommonService
             {
                 users.Rows.Add(users.Columns.Cast<DataColumn>().Select(c => user[c.ColumnName]).ToArray());
             }
-            DataTable codes = m_Data.Tables["COMMON_CODE"].Clone();
-            foreach (DataRow code in m_Data.Tables["COMMON_CODE"].Select("COMP_CD = '" + comp.Replace("'", "''") + "'"))
-            {
-                codes.ImportRow(code);
-            }
-            return Tables(users, codes);
+            return Tables(users, Rows("COMMON_CODE", m_Data.Tables["COMMON_CODE"].Select("COMP_CD = '" + comp.Replace("'", "''") + "'")));
         }
 
         private ResultData SaveClosingInfo(Dictionary<string, object> p, ResultData[] t)
@@ -254,12 +249,7 @@ namespace CommonService
 
         private ResultData GetGridLayout(Dictionary<string, object> p, ResultData[] t)
         {
-            DataTable table = m_Data.Tables["GRID_LAYOUT"].Clone();
-            foreach (DataRow row in Layouts(p, false))
-            {
-                table.ImportRow(row);
-            }
-            return Table(table);
+            return Table(Rows("GRID_LAYOUT", Layouts(p, false)));
         }
 
         private ResultData SaveGridLayout(Dictionary<string, object> p, ResultData[] t)
@@ -287,13 +277,8 @@ namespace CommonService
         private ResultData GetCustEmailForm(Dictionary<string, object> p, ResultData[] t)
         {
             string comp = Param(p, "COMP_CD"), search = Param(p, "SEARCH", true);
-            DataTable table = m_Data.Tables["CUST_EMAIL"].Clone();
-            foreach (DataRow row in m_Data.Tables["CUST_EMAIL"].Rows.Cast<DataRow>().Where(r => Str(r["COMP_CD"]) == comp
-                && (Str(r["CUST_NM"]).IndexOf(search, StringComparison.OrdinalIgnoreCase) >= 0 || Str(r["EMAIL"]).IndexOf(search, StringComparison.OrdinalIgnoreCase) >= 0)))
-            {
-                table.ImportRow(row);
-            }
-            return Table(table);
+            return Table(Rows("CUST_EMAIL", m_Data.Tables["CUST_EMAIL"].Rows.Cast<DataRow>().Where(r => Str(r["COMP_CD"]) == comp
+                && (Str(r["CUST_NM"]).IndexOf(search, StringComparison.OrdinalIgnoreCase) >= 0 || Str(r["EMAIL"]).IndexOf(search, StringComparison.OrdinalIgnoreCase) >= 0))));
         }
         #endregion
 
@@ -311,6 +296,17 @@ namespace CommonService
         private static string Str(object value)
         {
             return value == null || value == DBNull.Value ? "" : value.ToString().Trim();
+        }
+
+        // 테이블 name 의 구조로 rows 만 담은 새 테이블
+        private DataTable Rows(string name, IEnumerable<DataRow> rows)
+        {
+            DataTable table = m_Data.Tables[name].Clone();
+            foreach (DataRow row in rows)
+            {
+                table.ImportRow(row);
+            }
+            return table;
         }
 
         private static ResultData Table(DataTable table)

@@ -396,14 +396,19 @@ namespace DevExpress.XtraBars
                 if (dock != null) dock.Controls.Add(bar.Strip);
                 else if (m_Form != null) m_Form.Controls.Add(bar.Strip);
             }
-            foreach (BarDockControl dock in m_DockControls)
-                dock.Height = dock.Controls.Cast<Control>().Sum(c => c.Height);
+            FitDocks();
             if (m_Form != null && MainMenu != null) m_Form.MainMenuStrip = MainMenu.Strip as MenuStrip;
         }
 
         internal void ApplyFont(Font font)
         {
             foreach (Bar bar in Bars.Where(b => b.Strip != null)) bar.Strip.Font = font;
+            FitDocks();
+        }
+
+        // 가장자리 높이를 그 안의 막대들에 맞춘다
+        private void FitDocks()
+        {
             foreach (BarDockControl dock in m_DockControls)
                 dock.Height = dock.Controls.Cast<Control>().Sum(c => c.Height);
         }
