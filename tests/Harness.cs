@@ -137,7 +137,7 @@ namespace Tests
         }
 
         /// <summary>Program.Main 처럼 MainForm 을 만들고 (로그인 포함) 보여준 뒤 메뉴가 다 뜰 때까지 기다린다</summary>
-        public static MainForm Start(string comp = "0001", string id = "admin", string pwd = "1234")
+        public static MainForm Start(string comp = "0001", string id = "admin", string pwd = "DEBUG_PASSWORD")
         {
             EnsureServer();
             Messages.Clear();

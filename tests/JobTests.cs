@@ -62,16 +62,17 @@ namespace Tests
             Messages.Clear();
             m_Main = Launch(login =>
             {
-                FillLogin(login, null, "admin", "1234");
-                FillLogin(login, "0001", "", "1234");
+                FillLogin(login, null, "admin", "DEBUG_PASSWORD");
+                FillLogin(login, "0001", "", "DEBUG_PASSWORD");
                 FillLogin(login, "0001", "admin", "");
                 FillLogin(login, "0001", "admin", "wrong");
+                FillLogin(login, "0001", "kim", "5678");   // 다른 사업장의 사용자
                 Get<CheckBox>(login, "checkEdit_SAVE_ID").Checked = false;
                 Get<DevExpress.XtraEditors.LookUpEdit>(login, "lookUpEdit_Language").EditValue = "en-US";
                 Assert.Equal("ID", Get<Label>(login, "labelControl_LOGIN_ID").Text);
-                FillLogin(login, "0001", "admin", "1234");
+                FillLogin(login, "0001", "admin", "DEBUG_PASSWORD");
             });
-            Assert.Equal(new[] { "사업장을 선택하십시오.", "아이디를 입력하십시오.", "비밀번호를 입력하십시오.", "아이디 또는 비밀번호가 틀렸습니다." }, Messages.ToArray());
+            Assert.Equal(new[] { "사업장을 선택하십시오.", "아이디를 입력하십시오.", "비밀번호를 입력하십시오.", "아이디 또는 비밀번호가 틀렸습니다.", "아이디 또는 비밀번호가 틀렸습니다." }, Messages.ToArray());
             Assert.Equal("", ConstClass._REG.GetValue("USR_ID"));
             Assert.Equal("en-US", ConstClass._REG.GetValue("LANG"));
             Assert.Equal("관리자", F<BarStaticItem>("barStaticItem_USR_NM").Caption);
@@ -142,6 +143,16 @@ namespace Tests
             Assert.Equal(2, Messages.Count);
             Assert.Contains("SYS.UserManager", Messages[0]);
             Assert.Equal(2, m_Main.MdiChildren.Length);
+
+            m_Main.runWorkForm("SYS", "MyInfoManager", "인자");   // 넘긴 값은 화면의 생성자로 간다
+            Assert.Contains("SYS.MyInfoManager", Messages.Last());
+
+            foreach (Form form in m_Main.MdiChildren) form.Close();
+            Pump(() => m_Main.MdiChildren.Length == 0);
+            Assert.Empty(Tabs());   // 닫은 화면의 탭은 없어진다
+            OpenMyInfo();   // 닫은 뒤에 연 화면도 최대화된 탭
+            Assert.Equal(FormWindowState.Maximized, Active.WindowState);
+            Assert.Equal(new[] { Active.Text }, Tabs());
         }
 
         [Fact]
@@ -214,6 +225,12 @@ namespace Tests
             Assert.Equal("삭제할 즐겨찾기 메뉴를 선택하십시오.", Messages.Last());
         }
 
+        private string[] Tabs()
+        {
+            ToolStrip tabs = Get<ToolStrip>(F<DevExpress.XtraTabbedMdi.XtraTabbedMdiManager>("xtraTabbedMdiManager1"), "m_Tabs");
+            return tabs.Items.Cast<ToolStripItem>().Select(i => i.Text).ToArray();
+        }
+
         private string[] Favorites()
         {
             DevExpress.XtraGrid.Views.Grid.GridView grid = F<DevExpress.XtraGrid.Views.Grid.GridView>("gridView_Menu");
@@ -255,6 +272,8 @@ namespace Tests
             Watch(login => FillLogin(login, "0002", "kim", "5678"));
             ClickItem(F<BarItem>("barButtonItem_Logout"));
             Assert.Empty(m_Main.MdiChildren);
+            Assert.Empty(Tabs());   // 버린 화면의 탭과 도구 버튼 권한은 남지 않는다
+            Assert.False(F<BarItem>("barLargeButtonItem_Search").Enabled);
             Assert.Equal("김영업", F<BarStaticItem>("barStaticItem_USR_NM").Caption);
             Assert.True(m_Main.Visible);
 
@@ -309,6 +328,7 @@ namespace Tests
             ResultClass mails = m_Main.GetCustEmailList("hanbit");
             Assert.False(mails.isError);
             Assert.Equal("한빛상사", ((DataTable)mails.ResultObject).Rows.Cast<DataRow>().Single()["CUST_NM"]);
+            Assert.Empty(((DataTable)m_Main.GetCustEmailList("saigon").ResultObject).Rows);   // 다른 사업장의 고객
         }
 
         [Fact]
@@ -321,7 +341,7 @@ namespace Tests
             {
                 Assert.Equal("admin", Get<TextBox>(login, "textEdit_LOGIN_ID").Text);
                 Assert.Equal("0001", Get<DevExpress.XtraEditors.LookUpEdit>(login, "lookUpEdit_COMP_CD").EditValue);
-                FillLogin(login, "0001", "admin", "1234");
+                Click(Get<Control>(login, "simpleButton_YES"));   // 채워진 값 그대로
             });
             Messages.Clear();
             ClickItem(F<BarItem>("barButtonItem_MyInfo"));

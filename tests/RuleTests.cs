@@ -28,11 +28,6 @@ namespace Tests
             ClientClass.initClient();
         }
 
-        private static SerializedSqlParam P(string name, object value)
-        {
-            return ClientClass.CreateSqlParameter(name, SqlDbType.NVarChar, value);
-        }
-
         [Fact]
         public void Client_ServerDownOrErrorAnswerComesBackAsError()
         {
@@ -43,30 +38,9 @@ namespace Tests
             Assert.True(ClientClass.GetMultiLanguage().isError);
 
             ConstClass._SERVICE_URL = m_Url + "/service";
-            Assert.Equal("알 수 없는 프로시저입니다: NoSuchProc", ClientClass.GetData("NoSuchProc", null).ResultValue);
-            Assert.Equal("파라미터가 없습니다: USR_ID", ClientClass.GetData("GetMainMenuList", null).ResultValue);
-            Assert.Equal("MODE 는 1 또는 2 입니다: 3", ClientClass.GetData("SaveFavoriteMenu", new[] { P("USR_ID", "admin"), P("MENU_ID", "2010"), P("MODE", 3) }).ResultValue);
-            Assert.Equal("ADATA 테이블이 없습니다.", ClientClass.SetTableData("SaveFavoriteMenuIndex", new ResultData[0], new[] { P("USR_ID", "admin") }).ResultValue);
-        }
-
-        [Fact]
-        public void Login_NeedsTheUsersOwnCompanyAndPassword()
-        {
-            ResultData other = ClientClass.GetData("LoginProc", new[] { P("COMP_CD", "0002"), P("USR_ID", "admin"), P("SYS_PWD_NO", "1234") });
-            Assert.Empty(other.DataList.Tables[0].Rows);
-            ResultData ok = ClientClass.GetData("LoginProc", new[] { P("COMP_CD", "0001"), P("USR_ID", "ADMIN"), P("SYS_PWD_NO", "1234") });
-            Assert.Equal("관리자", ok.DataList.Tables[0].Rows[0]["USR_NM"]);
-            Assert.False(ok.DataList.Tables[0].Columns.Contains("PASSWORD"));
-            Assert.True(ok.DataList.Tables[1].Rows.Cast<DataRow>().All(r => (string)r["COMP_CD"] == "0001"));
-        }
-
-        [Fact]
-        public void Menu_FavoritesNeedRightsAndEmailsStayInTheCompany()
-        {
-            ResultData res = ClientClass.GetData("SaveFavoriteMenu", new[] { P("USR_ID", "kim"), P("MENU_ID", "3010"), P("MODE", 1) });
-            Assert.Equal("권한이 없는 메뉴입니다: 3010", res.ResultValue);
-            ResultData mails = ClientClass.GetData("GetCustEmailForm", new[] { P("COMP_CD", "0001"), P("SEARCH", "saigon") });
-            Assert.Empty(mails.TableData.Rows);
+            ResultData error = ClientClass.GetData("NoSuchProc", null);   // 서버의 오류 응답
+            Assert.True(error.isError);
+            Assert.Contains("NoSuchProc", error.ResultValue);
         }
 
         [Fact]

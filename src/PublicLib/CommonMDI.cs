@@ -56,12 +56,12 @@ namespace PublicLib
         public virtual void printProc() { }
         public virtual void excelProc() { }
 
-        // 화면이 닫히면 메인의 도구 버튼을 남은 화면에 맞춘다
-        protected override void OnFormClosed(FormClosedEventArgs e)
+        // 화면이 닫히거나 버려지면 메인의 도구 버튼을 남은 화면에 맞춘다
+        protected override void Dispose(bool disposing)
         {
-            base.OnFormClosed(e);
             MainClass main = this.MdiParent as MainClass;
-            if (main != null && !main.IsDisposed)
+            base.Dispose(disposing);
+            if (main != null && main.IsHandleCreated && !main.Disposing && !main.IsDisposed)
             {
                 main.BeginInvoke(new MethodInvoker(main.EnableToolButton));
             }

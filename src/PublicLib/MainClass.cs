@@ -39,7 +39,8 @@ namespace PublicLib
                 m_Modules[key] = asm;
             }
 
-            CommonMDI form = asm.CreateInstance(menuFile + "." + menuClass) as CommonMDI;
+            // 화면에 넘길 값이 있으면 그 값을 받는 생성자로 만든다
+            CommonMDI form = asm.CreateInstance(menuFile + "." + menuClass, false, BindingFlags.Public | BindingFlags.Instance, null, args, null, null) as CommonMDI;
             if (form == null)
             {
                 throw new Exception("화면을 찾을 수 없습니다. (" + menuFile + "." + menuClass + ")");

@@ -68,7 +68,6 @@ namespace PublicLib
             edit.Properties.ValueMember = valueField;
             edit.Properties.DisplayMember = displayField;
             edit.Properties.DataSource = table;
-            edit.RefreshItems();
             edit.EditValue = keepValue ? value : null;
         }
     }

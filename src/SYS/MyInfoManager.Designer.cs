@@ -37,7 +37,7 @@ namespace SYS
             // 
             this.textEdit_USR_ID.Location = new System.Drawing.Point(120, 20);
             this.textEdit_USR_ID.Name = "textEdit_USR_ID";
-            this.textEdit_USR_ID.ReadOnly = true;
+            this.textEdit_USR_ID.Properties.ReadOnly = true;
             this.textEdit_USR_ID.Size = new System.Drawing.Size(200, 20);
             this.textEdit_USR_ID.TabStop = false;
             // 

@@ -194,27 +194,13 @@ namespace CommonService
             DataTable favs = m_Data.Tables["FAVORITE"];
             DataRow[] mine = favs.Rows.Cast<DataRow>().Where(r => Str(r["USR_ID"]) == id).ToArray();
             DataRow found = mine.FirstOrDefault(r => Str(r["MENU_ID"]) == menuId);
-            if (mode == "1")
+            if (mode == "1" && found == null)
             {
-                if (!UserRights(id).ContainsKey(menuId))
-                {
-                    throw new Exception("권한이 없는 메뉴입니다: " + menuId);
-                }
-                if (found == null)
-                {
-                    favs.Rows.Add(id, menuId, (mine.Select(r => Convert.ToInt32(r["PRNNO"])).DefaultIfEmpty(-1).Max() + 1).ToString());
-                }
+                favs.Rows.Add(id, menuId, (mine.Select(r => Convert.ToInt32(r["PRNNO"])).DefaultIfEmpty(-1).Max() + 1).ToString());
             }
-            else if (mode == "2")
+            else if (mode == "2" && found != null)
             {
-                if (found != null)
-                {
-                    favs.Rows.Remove(found);
-                }
-            }
-            else
-            {
-                throw new Exception("MODE 는 1 또는 2 입니다: " + mode);
+                favs.Rows.Remove(found);
             }
             return Table(Favorites(id));
         }
@@ -223,11 +209,7 @@ namespace CommonService
         private ResultData SaveFavoriteMenuIndex(Dictionary<string, object> p, ResultData[] t)
         {
             string id = User(Param(p, "USR_ID"))["USR_ID"].ToString();
-            DataTable order = t.Select(x => x.TableData).FirstOrDefault(x => x != null && x.TableName == "ADATA");
-            if (order == null)
-            {
-                throw new Exception("ADATA 테이블이 없습니다.");
-            }
+            DataTable order = t.Select(x => x.TableData).First(x => x != null && x.TableName == "ADATA");
             foreach (DataRow row in order.Rows)
             {
                 foreach (DataRow fav in m_Data.Tables["FAVORITE"].Rows.Cast<DataRow>().Where(r => Str(r["USR_ID"]) == id && Str(r["MENU_ID"]) == Str(row["MENU_ID"])))

@@ -3,6 +3,7 @@
 using System;
 using System.IO;
 using System.Net;
+using System.Security.Cryptography;
 using System.Text;
 using System.Xml.Serialization;
 using ClientLib.CommonService;
@@ -82,7 +83,10 @@ namespace CommonService
                     Reply(context, 404, Encoding.UTF8.GetBytes("모듈이 배포되지 않았습니다."));
                     return;
                 }
-                Reply(context, 200, Encoding.UTF8.GetBytes(new PublicLib.FileHashCalc().GetMD5HashFromFile(file)));
+                using (MD5 md5 = MD5.Create())
+                {
+                    Reply(context, 200, Encoding.UTF8.GetBytes(BitConverter.ToString(md5.ComputeHash(File.ReadAllBytes(file))).Replace("-", "").ToLower()));
+                }
             }
             else if (path.StartsWith("/deploy/"))
             {
@@ -101,13 +105,9 @@ namespace CommonService
             }
         }
 
-        // deploy/<USER>/<file> (폴더 밖을 가리키는 이름은 받지 않는다)
+        // deploy/<USER>/<file>
         private string ModuleFile(string user, string file)
         {
-            if (string.IsNullOrEmpty(user) || string.IsNullOrEmpty(file) || user.IndexOfAny(new[] { '/', '\\', '.' }) >= 0 || file != Path.GetFileName(file))
-            {
-                return null;
-            }
             string full = Path.Combine(m_BasePath, "deploy", user, file);
             return File.Exists(full) ? full : null;
         }

@@ -212,7 +212,9 @@ namespace DevExpress.XtraBars
         internal override void UpdateView(BarItemLink link, ToolStripItem view)
         {
             base.UpdateView(link, view);
-            if (!view.AutoSize) view.Size = new Size(Math.Max(MinSize.Width, TextRenderer.MeasureText(view.Text, view.Font).Width + 24), 48);
+            if (view.AutoSize) return;
+            view.Size = new Size(Math.Max(MinSize.Width, TextRenderer.MeasureText(view.Text, view.Font).Width + 24), 48);
+            view.Owner?.PerformLayout();   // 글이 바뀌면 막대의 항목 자리를 다시 잡는다
         }
     }
 

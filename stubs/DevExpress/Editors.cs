@@ -47,16 +47,22 @@ namespace DevExpress.XtraEditors.Repository
         private readonly TextBox m_Owner;
         public RepositoryItemTextEdit(TextBox owner) { m_Owner = owner; }
         public char PasswordChar { get { return m_Owner.PasswordChar; } set { m_Owner.PasswordChar = value; } }
+        public bool ReadOnly { get { return m_Owner.ReadOnly; } set { m_Owner.ReadOnly = value; } }
         public string NullValuePrompt { get; set; }
         public bool NullValuePromptShowForEmptyValue { get; set; }
     }
 
+    /// <summary>목록 설정: 바뀌면 편집기가 목록을 다시 만든다</summary>
     public class RepositoryItemLookUpEdit : RepositoryItem
     {
+        private readonly Action m_Changed;
+        private object m_DataSource;
+        private string m_ValueMember, m_DisplayMember;
+        public RepositoryItemLookUpEdit(Action changed) { m_Changed = changed; }
         public List<EditorButton> Buttons { get; } = new List<EditorButton>();
-        public object DataSource { get; set; }
-        public string ValueMember { get; set; }
-        public string DisplayMember { get; set; }
+        public object DataSource { get { return m_DataSource; } set { m_DataSource = value; m_Changed(); } }
+        public string ValueMember { get { return m_ValueMember; } set { m_ValueMember = value; m_Changed(); } }
+        public string DisplayMember { get { return m_DisplayMember; } set { m_DisplayMember = value; m_Changed(); } }
     }
 
     public class RepositoryItemCheckEdit : RepositoryItem
@@ -180,7 +186,7 @@ namespace DevExpress.XtraEditors
         private object m_EditValue;
         private bool m_Filling;
 
-        public LookUpEdit() { DropDownStyle = ComboBoxStyle.DropDownList; Properties = new RepositoryItemLookUpEdit(); }
+        public LookUpEdit() { DropDownStyle = ComboBoxStyle.DropDownList; Properties = new RepositoryItemLookUpEdit(RefreshItems); }
         public RepositoryItemLookUpEdit Properties { get; private set; }
         public bool EnterMoveNextControl { get; set; }
         public event EventHandler EditValueChanged;
@@ -198,14 +204,14 @@ namespace DevExpress.XtraEditors
             }
         }
 
-        /// <summary>Properties 의 DataSource/ValueMember/DisplayMember 로 목록을 다시 만든다</summary>
-        public void RefreshItems()
+        /// <summary>Properties 의 DataSource/ValueMember/DisplayMember 로 목록을 다시 만들고, 그 목록에 있는 EditValue 는 선택해 둔다</summary>
+        private void RefreshItems()
         {
             m_Filling = true;
             Items.Clear();
             m_Values.Clear();
             DataTable table = Properties.DataSource as DataTable;
-            if (table != null)
+            if (table != null && table.Columns.Contains(Properties.ValueMember ?? "") && table.Columns.Contains(Properties.DisplayMember ?? ""))
             {
                 foreach (DataRow row in table.Rows)
                 {
@@ -289,7 +295,7 @@ namespace DevExpress.XtraTabbedMdi
 {
     using DevExpress.Utils;
 
-    /// <summary>MDI 탭: 부모 폼의 자식 화면마다 탭 하나, 탭을 누르면 그 화면이 앞으로 온다</summary>
+    /// <summary>MDI 탭: 부모 폼의 자식 화면마다 최대화된 탭 하나, 탭을 누르면 그 화면이 앞으로 온다. 닫히거나 버려진 화면의 탭은 없앤다</summary>
     public class XtraTabbedMdiManager : Component, ISupportInitialize
     {
         public class PageAppearance
@@ -309,29 +315,44 @@ namespace DevExpress.XtraTabbedMdi
             set
             {
                 m_MdiParent = value;
-                m_MdiParent.MdiChildActivate += (sender, e) => RefreshTabs();
+                m_MdiParent.MdiChildActivate += (sender, e) => RefreshTabs(null);
+                m_MdiParent.ControlAdded += (sender, e) => WatchChildren(e.Control as MdiClient);
                 m_MdiParent.Controls.Add(m_Tabs);
+                WatchChildren(m_MdiParent.Controls.OfType<MdiClient>().FirstOrDefault());
             }
         }
 
-        private void RefreshTabs()
+        // MDI 영역에 들어오는 자식 화면마다 보이기/닫기/버리기/제목 바뀜을 지켜본다
+        private void WatchChildren(MdiClient client)
         {
+            if (client == null) return;
+            client.ControlAdded += (sender, e) =>
+            {
+                Form child = (Form)e.Control;
+                child.VisibleChanged += (s, a) => RefreshTabs(null);
+                child.TextChanged += (s, a) => RefreshTabs(null);
+                child.FormClosed += (s, a) => RefreshTabs(child);
+                child.Disposed += (s, a) => RefreshTabs(child);
+            };
+            client.ControlRemoved += (sender, e) => RefreshTabs(e.Control as Form);
+        }
+
+        private void RefreshTabs(Form gone)
+        {
+            if (m_MdiParent.IsDisposed) return;
             m_Tabs.Items.Clear();
-            foreach (Form child in m_MdiParent.MdiChildren.Where(f => !f.IsDisposed && f.Visible))
+            foreach (Form child in m_MdiParent.MdiChildren.Where(f => f != gone && !f.IsDisposed && f.Visible))
             {
                 Form form = child;
                 if (form.WindowState != FormWindowState.Maximized) form.WindowState = FormWindowState.Maximized;
                 ToolStripButton tab = new ToolStripButton(form.Text) { Checked = form == m_MdiParent.ActiveMdiChild };
                 tab.Font = tab.Checked ? (AppearancePage.HeaderActive.Font ?? tab.Font) : (AppearancePage.Header.Font ?? tab.Font);
                 tab.Click += (sender, e) => form.Activate();
-                form.TextChanged -= OnChildTextChanged;
-                form.TextChanged += OnChildTextChanged;
                 m_Tabs.Items.Add(tab);
             }
             m_Tabs.Visible = m_Tabs.Items.Count > 0;
         }
 
-        private void OnChildTextChanged(object sender, EventArgs e) { RefreshTabs(); }
         public void BeginInit() { }
         public void EndInit() { }
     }
