@@ -318,7 +318,6 @@ namespace DevExpress.XtraTabbedMdi
                 m_MdiParent.MdiChildActivate += (sender, e) => RefreshTabs(null);
                 m_MdiParent.ControlAdded += (sender, e) => WatchChildren(e.Control as MdiClient);
                 m_MdiParent.Controls.Add(m_Tabs);
-                WatchChildren(m_MdiParent.Controls.OfType<MdiClient>().FirstOrDefault());
             }
         }
 
@@ -331,8 +330,6 @@ namespace DevExpress.XtraTabbedMdi
                 Form child = (Form)e.Control;
                 child.VisibleChanged += (s, a) => RefreshTabs(null);
                 child.TextChanged += (s, a) => RefreshTabs(null);
-                child.FormClosed += (s, a) => RefreshTabs(child);
-                child.Disposed += (s, a) => RefreshTabs(child);
             };
             client.ControlRemoved += (sender, e) => RefreshTabs(e.Control as Form);
         }
