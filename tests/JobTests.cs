@@ -2,6 +2,7 @@ using System;
 using System.Data;
 using System.IO;
 using System.Linq;
+using System.Threading;
 using System.Windows.Forms;
 using BRINOLIN;
 using ClientLib;
@@ -54,6 +55,25 @@ namespace Tests
             });
             Assert.NotNull(seen);
             Pump(() => !Application.OpenForms.OfType<SplashForm>().Any(f => f.Visible));
+
+            // 닫힌 스플래시를 다시 띄우고, 떠 있는 동안 또 띄우고, 창이 생기기 전에 닫아도 스플래시 스레드는 끝난다
+            Exception error = null;
+            Func<Thread> splash = () =>
+            {
+                Thread thread = new Thread(() => { try { SplashClass.ShowSplash(); } catch (Exception ex) { error = ex; } }) { IsBackground = true };
+                thread.Start();
+                return thread;
+            };
+            Thread first = splash();
+            Pump(() => error != null || Get<SplashForm>(typeof(SplashClass), "_SPLASH_FORM").Visible);
+            Assert.True(splash().Join(5000));
+            SplashClass.CloseSplash();
+            Assert.True(first.Join(5000), "스플래시가 닫히지 않음");
+            Assert.Null(error);
+            typeof(SplashClass).GetField("_SPLASH_FORM", System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.NonPublic).SetValue(null, null);
+            SplashClass.CloseSplash();
+            Assert.True(splash().Join(5000), "창이 생기기 전에 닫은 스플래시가 남음");
+            Assert.Null(error);
         }
 
         [Fact]

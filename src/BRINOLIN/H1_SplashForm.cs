@@ -7,19 +7,31 @@ namespace BRINOLIN
     public static class SplashClass
     {
         private static SplashForm _SPLASH_FORM;
+        private static readonly object _LOCK = new object();
 
         public static void ShowSplash()
         {
-            if (_SPLASH_FORM == null)
+            lock (_LOCK)
             {
-                _SPLASH_FORM = new SplashForm();
+                if (_SPLASH_FORM == null || _SPLASH_FORM.IsDisposed)
+                {
+                    _SPLASH_FORM = new SplashForm();
+                }
             }
             _SPLASH_FORM.ShowSplash();
         }
 
         public static void CloseSplash()
         {
-            if (_SPLASH_FORM != null && !_SPLASH_FORM.IsDisposed)
+            lock (_LOCK)
+            {
+                // 스플래시 스레드가 아직 폼을 만들지 않았으면 닫기 요청을 남길 폼을 만든다
+                if (_SPLASH_FORM == null)
+                {
+                    _SPLASH_FORM = new SplashForm();
+                }
+            }
+            if (!_SPLASH_FORM.IsDisposed)
             {
                 _SPLASH_FORM.CloseSplash();
             }
@@ -29,6 +41,7 @@ namespace BRINOLIN
     public partial class SplashForm : DevExpress.XtraEditors.XtraForm
     {
         private bool m_CloseYN;
+        private readonly object m_Lock = new object();
         private delegate void SplashShowCloseDelegate();
         private delegate void StringParameterDelegate(string text);       
 
@@ -59,17 +72,36 @@ namespace BRINOLIN
         {
             if (this.InvokeRequired)
             {
-                this.BeginInvoke(new SplashShowCloseDelegate(ShowSplash));
+                // 이미 자기 스레드에서 메시지 루프가 돌고 있으므로 보이기만 한다
+                this.BeginInvoke(new SplashShowCloseDelegate(Show));
                 return;
             }
 
-            this.Show();
+            lock (m_Lock)
+            {
+                // 창을 만들기 전에 닫기 요청이 왔으면 보이지 않고 닫는다
+                if (m_CloseYN)
+                {
+                    this.Dispose();
+                    return;
+                }
+                this.Show();
+            }
 
             Application.Run(this);
         }
 
         public void CloseSplash()
         {
+            lock (m_Lock)
+            {
+                // 스플래시 스레드가 아직 창을 만들지 않았으면 닫기 요청만 남긴다 (그 스레드가 보이지 않고 닫는다)
+                if (!this.IsHandleCreated)
+                {
+                    m_CloseYN = true;
+                    return;
+                }
+            }
             if (this.InvokeRequired)
             {
                 this.BeginInvoke(new SplashShowCloseDelegate(CloseSplash));

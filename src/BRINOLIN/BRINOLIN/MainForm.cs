@@ -506,6 +506,7 @@ namespace BRINOLIN
                 Bitmap memoryImage = new Bitmap(this.Width, this.Height);
                 Graphics memoryGraphics = Graphics.FromImage(memoryImage);
                 memoryGraphics.CopyFromScreen(new Point(this.Bounds.X, this.Bounds.Y), new Point(0, 0), this.Size);
+                memoryGraphics.Dispose();
                 Clipboard.SetImage(memoryImage);
                 if (MessageBox.Show("클립보드에 복사되었습니다. 그림판에 복사하실수가 있습니다.\n\n그림판을 실행하시겠습니까?", "화면캡쳐", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == System.Windows.Forms.DialogResult.Yes)
                 {
