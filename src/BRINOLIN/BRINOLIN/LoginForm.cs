@@ -255,10 +255,10 @@ namespace BRINOLIN
                     ConstClass._REMOTE_URL = "";
 
                 // 임시파일 제거
-                string[] TEmepFileList = string.IsNullOrEmpty(ConstClass._TEMP_FILE_HEADER)
+                string[] TempFileList = string.IsNullOrEmpty(ConstClass._TEMP_FILE_HEADER)
                     ? new string[0]
                     : Directory.GetFiles(ConstClass._TEMP_PATH, ConstClass._TEMP_FILE_HEADER + "*", System.IO.SearchOption.TopDirectoryOnly);
-                foreach (string TempFile in TEmepFileList)
+                foreach (string TempFile in TempFileList)
                 {
                     try
                     {

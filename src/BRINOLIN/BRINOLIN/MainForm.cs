@@ -185,7 +185,7 @@ namespace BRINOLIN
                 }
             };
 
-            // init treeList_LeftMenu
+            // init treeList_Menu
             treeList_Menu.OptionsView.ShowColumns = false;
             this.treeList_Menu.OptionsFilter.FilterMode = FilterMode.Extended;
             this.treeList_Menu.OptionsBehavior.EnableFiltering = true;
@@ -332,9 +332,9 @@ namespace BRINOLIN
             this.gridControl_Menu.DragDrop += (sender, e) =>
             {
                 DataTable table = gridControl_Menu.DataSource as DataTable;
-                DataRow newRow = e.Data.GetData(typeof(DataRow)) as DataRow;
+                DataRow dragRow = e.Data.GetData(typeof(DataRow)) as DataRow;
 
-                if (newRow.Table != table)
+                if (dragRow.Table != table)
                 {
                     return;
                 }
@@ -353,12 +353,12 @@ namespace BRINOLIN
                     return;
                 }
 
-                object[] newValues = newRow.ItemArray;
+                object[] dragValues = dragRow.ItemArray;
                 DataRow row = table.NewRow();
-                row.ItemArray = newValues;
+                row.ItemArray = dragValues;
                 table.Rows.InsertAt(row, table.Rows.IndexOf(targetRow));
                 this.gridView_Menu.FocusedRowHandle = targetHandle;
-                table.Rows.Remove(newRow);
+                table.Rows.Remove(dragRow);
 
                 saveFavoriteMenuIndex();
             };
@@ -377,10 +377,10 @@ namespace BRINOLIN
                     return;
                 }
 
-                DataRow newRow = table.Rows[curRowIndex - 1];
+                DataRow prevRow = table.Rows[curRowIndex - 1];
                 object[] values = curRow.ItemArray;
-                curRow.ItemArray = newRow.ItemArray;
-                newRow.ItemArray = values;
+                curRow.ItemArray = prevRow.ItemArray;
+                prevRow.ItemArray = values;
                 this.gridView_Menu.FocusedRowHandle = curRowIndex - 1;
 
                 saveFavoriteMenuIndex();
@@ -400,10 +400,10 @@ namespace BRINOLIN
                     return;
                 }
 
-                DataRow newRow = table.Rows[curRowIndex + 1];
+                DataRow nextRow = table.Rows[curRowIndex + 1];
                 object[] values = curRow.ItemArray;
-                curRow.ItemArray = newRow.ItemArray;
-                newRow.ItemArray = values;
+                curRow.ItemArray = nextRow.ItemArray;
+                nextRow.ItemArray = values;
                 this.gridView_Menu.FocusedRowHandle = curRowIndex + 1;
 
                 saveFavoriteMenuIndex();
@@ -825,16 +825,16 @@ namespace BRINOLIN
                 }
 
                 this.Cursor = Cursors.WaitCursor;
-                DataTable filter = this.gridControl_Menu.DataSource as DataTable;
+                DataTable favoriteTable = this.gridControl_Menu.DataSource as DataTable;
                 DataTable table = new DataTable();
                 table.Columns.Add("MENU_ID", typeof(String));
                 table.Columns.Add("PRNNO", typeof(int));
 
                 DataRow row;
-                for (int i = 0; i < filter.Rows.Count; i++)
+                for (int i = 0; i < favoriteTable.Rows.Count; i++)
                 {
                     row = table.NewRow();
-                    row["MENU_ID"] = filter.Rows[i]["MENU_ID"];
+                    row["MENU_ID"] = favoriteTable.Rows[i]["MENU_ID"];
                     row["PRNNO"] = i;
                     table.Rows.Add(row);
                 }
@@ -854,7 +854,7 @@ namespace BRINOLIN
                     throw new Exception(res.ResultValue);
                 }
 
-                filter.AcceptChanges();
+                favoriteTable.AcceptChanges();
                 this.Cursor = Cursors.Arrow;
             }
             catch (Exception ex)
@@ -921,10 +921,10 @@ namespace BRINOLIN
                     LangClass.SetH1Locale(Application.OpenForms[i] as XtraForm);
                 }
 
-                String htc = UtilClass.isEqual(ConstClass._LOCALE, "vi-VN") ? "Tên menu" : UtilClass.isEqual(ConstClass._LOCALE, "id-ID") ? "Nama menu" : UtilClass.isEqual(ConstClass._LOCALE, "zh-CN") ? "菜单名" : UtilClass.isEqual(ConstClass._LOCALE, "en-US") ? "Menu Name" : "메뉴명";
+                String caption = UtilClass.isEqual(ConstClass._LOCALE, "vi-VN") ? "Tên menu" : UtilClass.isEqual(ConstClass._LOCALE, "id-ID") ? "Nama menu" : UtilClass.isEqual(ConstClass._LOCALE, "zh-CN") ? "菜单名" : UtilClass.isEqual(ConstClass._LOCALE, "en-US") ? "Menu Name" : "메뉴명";
                 String fld = UtilClass.isEqual(locale, "vi-VN") ? "MENU_VN" : UtilClass.isEqual(locale, "id-ID") ? "MENU_IND" : UtilClass.isEqual(locale, "zh-CN") ? "MENU_CN" : UtilClass.isEqual(locale, "en-US") ? "MENU_ENG" : "MENU_KOR";
                 this.treeListColumn_MENU_NM.FieldName = gridColumn_MENU_NM.FieldName = fld;
-                this.treeListColumn_MENU_NM.Caption = gridColumn_MENU_NM.Caption = htc;
+                this.treeListColumn_MENU_NM.Caption = gridColumn_MENU_NM.Caption = caption;
                 this.defaultBarAndDockingController_Main.Controller.AppearancesBar.ItemsFont = new System.Drawing.Font(UtilClass.isEqual(locale, "ko-KR") ? "굴림체" : "Tahoma", 9F);
 
                 for (int i = 0; i < this.barManager_Main.Items.Count; i++)
@@ -954,7 +954,7 @@ namespace BRINOLIN
 
                     if (this.bar_MainMenu.ItemLinks[i].Item is BarSubItem)
                     {
-                        resetTopTownMenuLocale(this.bar_MainMenu.ItemLinks[i].Item as BarSubItem, fld);
+                        resetTopDownMenuLocale(this.bar_MainMenu.ItemLinks[i].Item as BarSubItem, fld);
                     }
                 }
             }
@@ -963,7 +963,7 @@ namespace BRINOLIN
                 this.Cursor = Cursors.Arrow;
             }
         }
-        private void resetTopTownMenuLocale(BarSubItem subItem, String field)
+        private void resetTopDownMenuLocale(BarSubItem subItem, String field)
         {
             {
                 for (int i = 0; i < subItem.ItemLinks.Count; i++)
@@ -972,7 +972,7 @@ namespace BRINOLIN
                     subItem.ItemLinks[i].Item.Caption = UtilClass.toStr(row[field], "");
                     if (subItem.ItemLinks[i].Item is BarSubItem)
                     {
-                        resetTopTownMenuLocale(subItem.ItemLinks[i].Item as BarSubItem, field);
+                        resetTopDownMenuLocale(subItem.ItemLinks[i].Item as BarSubItem, field);
                     }
                 }
             }
@@ -983,9 +983,9 @@ namespace BRINOLIN
             {
                 if (yn)
                 {
-                    Thread splashForm = new Thread(new ThreadStart(SplashClass.ShowSplash));
-                    splashForm.IsBackground = true;
-                    splashForm.Start();
+                    Thread splashThread = new Thread(new ThreadStart(SplashClass.ShowSplash));
+                    splashThread.IsBackground = true;
+                    splashThread.Start();
                 }
                 refreshMenu(true);
 
@@ -995,10 +995,10 @@ namespace BRINOLIN
                 }
                 else
                 {
-                    String htc = "메뉴명";
+                    String caption = "메뉴명";
                     String fld = "MENU_KOR";
                     this.treeListColumn_MENU_NM.FieldName = gridColumn_MENU_NM.FieldName = fld;
-                    this.treeListColumn_MENU_NM.Caption = gridColumn_MENU_NM.Caption = htc;
+                    this.treeListColumn_MENU_NM.Caption = gridColumn_MENU_NM.Caption = caption;
                     this.defaultBarAndDockingController_Main.Controller.AppearancesBar.ItemsFont = new System.Drawing.Font("굴림체", 9F);
                 }
 
@@ -1083,9 +1083,9 @@ namespace BRINOLIN
                     }
                 }
 
-                Thread dropDownMenu = new Thread(new ThreadStart(setDropDownMenu));
-                dropDownMenu.IsBackground = true;
-                dropDownMenu.Start();
+                Thread dropDownMenuThread = new Thread(new ThreadStart(setDropDownMenu));
+                dropDownMenuThread.IsBackground = true;
+                dropDownMenuThread.Start();
                 this.Cursor = Cursors.Arrow;
             }
             catch (Exception ex)
@@ -1127,10 +1127,10 @@ namespace BRINOLIN
                 }
 
                 // add favorite menu
-                BarSubItem bag = new BarSubItem();
-                bag.Caption = "즐겨찾기";
-                bag.Tag = "FAVORITE_MENU";
-                this.bar_MainMenu.ItemLinks.Add(bag);
+                BarSubItem favoriteMenu = new BarSubItem();
+                favoriteMenu.Caption = "즐겨찾기";
+                favoriteMenu.Tag = "FAVORITE_MENU";
+                this.bar_MainMenu.ItemLinks.Add(favoriteMenu);
                 // add favorite menu
                 if (this.gridControl_Menu.DataSource != null)
                 {
@@ -1139,7 +1139,7 @@ namespace BRINOLIN
                         BarButtonItem menu = new BarButtonItem();
                         menu.Caption = UtilClass.toStr(this.gridView_Menu.GetDataRow(i)[this.gridColumn_MENU_NM.FieldName], "");
                         menu.Tag = this.gridView_Menu.GetDataRow(i);
-                        bag.ItemLinks.Add(menu);
+                        favoriteMenu.ItemLinks.Add(menu);
                         menu.ItemClick += new ItemClickEventHandler(dropDownMenuClick);
                     }
                 }
