@@ -501,8 +501,6 @@ namespace BRINOLIN
             };
             this.barLargeButtonItem_ScreenCapture.ItemClick += (sender, e) =>
             {
-                Point ptLocation = PointToScreen(new Point(this.Location.X, 0));
-                Point ptPointCon = PointToScreen(new Point(0, this.Location.Y));
                 Bitmap memoryImage = new Bitmap(this.Width, this.Height);
                 Graphics memoryGraphics = Graphics.FromImage(memoryImage);
                 memoryGraphics.CopyFromScreen(new Point(this.Bounds.X, this.Bounds.Y), new Point(0, 0), this.Size);
