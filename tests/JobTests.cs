@@ -15,7 +15,7 @@ using static Tests.Harness;
 namespace Tests
 {
     /// <summary>
-    /// JOBS.md 의 일마다 하나: 프로그램이 이어 붙인 그대로 (MainForm/LoginForm, 서버 대체)
+    /// 하는 일마다 테스트 하나: 프로그램이 이어 붙인 그대로 (MainForm/LoginForm, 서버 대체)
     /// </summary>
     public class JobTests : IDisposable
     {
@@ -38,7 +38,7 @@ namespace Tests
         }
 
         [Fact]
-        public void J01_Start_ShowsSplashThenLoginWithLanguagesCompaniesAndSavedId()
+        public void Start_ShowsSplashThenLoginWithLanguagesCompaniesAndSavedId()
         {
             ConstClass._REG = Microsoft.Win32.Registry.CurrentUser.CreateSubKey("Software\\BRINOLIN");
             ConstClass._REG.SetValue("COMP_CD", "0002");
@@ -77,7 +77,7 @@ namespace Tests
         }
 
         [Fact]
-        public void J02_Login_ChecksFieldsPasswordAndSavesIdAndLanguage()
+        public void Login_ChecksFieldsPasswordAndSavesIdAndLanguage()
         {
             Messages.Clear();
             m_Main = Launch(login =>
@@ -100,7 +100,7 @@ namespace Tests
         }
 
         [Fact]
-        public void J03_Menu_TreeDropDownRefreshAndPanelButtons()
+        public void Menu_TreeDropDownRefreshAndPanelButtons()
         {
             m_Main = Start("0002", "kim", "5678");
             TreeList tree = F<TreeList>("treeList_Menu");
@@ -129,7 +129,7 @@ namespace Tests
         }
 
         [Fact]
-        public void J04_MenuSearch_FiltersTreeToMatchingScreens()
+        public void MenuSearch_FiltersTreeToMatchingScreens()
         {
             m_Main = Start();
             F<TextBox>("textEdit_MenuSearch").Text = "수주";
@@ -141,7 +141,7 @@ namespace Tests
         }
 
         [Fact]
-        public void J05_OpenScreen_DownloadsModuleShowsOnceUnlessDualAndReportsMissing()
+        public void OpenScreen_DownloadsModuleShowsOnceUnlessDualAndReportsMissing()
         {
             File.Delete(MODULE);
             m_Main = Start();
@@ -176,7 +176,7 @@ namespace Tests
         }
 
         [Fact]
-        public void J06_Toolbar_FollowsRightsAndCallsActiveScreen()
+        public void Toolbar_FollowsRightsAndCallsActiveScreen()
         {
             m_Main = Start();
             Assert.False(F<BarItem>("barLargeButtonItem_Search").Enabled);
@@ -200,7 +200,7 @@ namespace Tests
         }
 
         [Fact]
-        public void J07_MyInfo_SavesNameAndPasswordForNextLogin()
+        public void MyInfo_SavesNameAndPasswordForNextLogin()
         {
             m_Main = Start("0002", "kim", "5678");
             OpenMyInfo();
@@ -220,7 +220,7 @@ namespace Tests
         }
 
         [Fact]
-        public void J08_Favorites_AddDeleteAndReorderKeptOnServer()
+        public void Favorites_AddDeleteAndReorderKeptOnServer()
         {
             m_Main = Start();
             DevExpress.XtraGrid.Views.Grid.GridView grid = F<DevExpress.XtraGrid.Views.Grid.GridView>("gridView_Menu");
@@ -258,7 +258,7 @@ namespace Tests
         }
 
         [Fact]
-        public void J09_Language_SwitchesBarItemsMenuNamesAndOpenScreens()
+        public void Language_SwitchesBarItemsMenuNamesAndOpenScreens()
         {
             m_Main = Start();
             OpenMyInfo();
@@ -273,7 +273,7 @@ namespace Tests
         }
 
         [Fact]
-        public void J10_Theme_SkinKeptAcrossLogoutAndRestart()
+        public void Theme_SkinKeptAcrossLogoutAndRestart()
         {
             m_Main = Start();
             ClickMenu(m_Main, "파일(&F)", "테마", "Office 2013");
@@ -285,7 +285,7 @@ namespace Tests
         }
 
         [Fact]
-        public void J11_LogoutShowsLoginAgainAndExitAsksFirst()
+        public void LogoutShowsLoginAgainAndExitAsksFirst()
         {
             m_Main = Start();
             OpenMyInfo();
@@ -312,7 +312,7 @@ namespace Tests
         }
 
         [Fact]
-        public void J12_RemoteSupport_WithoutAddressGivesMessage()
+        public void RemoteSupport_WithoutAddressGivesMessage()
         {
             m_Main = Start("0002", "kim", "5678");
             ClickItem(F<BarItem>("barLargeButtonItem_Remote"));
@@ -324,7 +324,7 @@ namespace Tests
         }
 
         [Fact]
-        public void J13_ScreenCapture_CopiesWindowAndOffersPaint()
+        public void ScreenCapture_CopiesWindowAndOffersPaint()
         {
             m_Main = Start();
             m_Main.WindowState = FormWindowState.Normal;
@@ -336,7 +336,7 @@ namespace Tests
         }
 
         [Fact]
-        public void J14_ScreenServices_GridLayoutAndCustomerEmails()
+        public void ScreenServices_GridLayoutAndCustomerEmails()
         {
             m_Main = Start();
             m_Main.saveLayout("SAL", "OrderManager", "gridView2", "<layout />");
@@ -352,7 +352,7 @@ namespace Tests
         }
 
         [Fact]
-        public void J15_DebugMode_FillsLoginAndSkipsListedModules()
+        public void DebugMode_FillsLoginAndSkipsListedModules()
         {
             File.Delete(MODULE);
             File.WriteAllText(Application.StartupPath + "\\debug.ini", "sys\n");
