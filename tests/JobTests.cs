@@ -234,11 +234,24 @@ namespace Tests
             ClickItem(F<BarItem>("barLargeButtonItem_FavoriteMenu"));
             Assert.Equal("즐겨찾기에 등록되었습니다.", Messages.Last());
             Assert.Equal(new[] { "2010", "5959" }, Favorites());
+            Assert.Equal(new[] { "수주관리", "나의 정보" }, FavoriteDropDown());
 
             grid.FocusedRowHandle = 1;
             Click(F<Control>("simpleButton_MenuUp"));
+            Assert.Equal(new[] { "나의 정보", "수주관리" }, FavoriteDropDown());   // 즐겨찾기 드롭다운도 목록을 따른다
             Click(F<Control>("simpleButton_MenuRefresh"));
             Assert.Equal(new[] { "5959", "2010" }, Favorites());
+
+            // 끌어 놓기: 두 번째 행을 첫 행 위로 (놓는 자리는 마우스 위치로 읽는다)
+            m_Main.Location = System.Drawing.Point.Empty;   // 작은 화면에서도 놓는 자리가 화면 안에 있도록
+            DevExpress.XtraGrid.GridControl gridControl = F<DevExpress.XtraGrid.GridControl>("gridControl_Menu");
+            System.Drawing.Rectangle target = gridControl.GetRowDisplayRectangle(0, false);
+            Cursor.Position = gridControl.PointToScreen(new System.Drawing.Point(target.X + target.Width / 2, target.Y + target.Height / 2));
+            Call(gridControl, "OnDragDrop", new DragEventArgs(new DataObject(grid.GetDataRow(1)), 0, 0, 0, DragDropEffects.Move, DragDropEffects.Move));
+            Assert.Equal(new[] { "2010", "5959" }, Favorites());
+            ClickItem(F<BarItem>("barButtonItem_ENG"));
+            Assert.Equal(new[] { "Orders", "My Info" }, FavoriteDropDown());
+            ClickItem(F<BarItem>("barButtonItem_KOR"));
 
             ((DataTable)F<DevExpress.XtraGrid.GridControl>("gridControl_Menu").DataSource).Rows.Clear();
             Click(F<Control>("simpleButton_MenuDelete"));
@@ -255,6 +268,13 @@ namespace Tests
         {
             DevExpress.XtraGrid.Views.Grid.GridView grid = F<DevExpress.XtraGrid.Views.Grid.GridView>("gridView_Menu");
             return Enumerable.Range(0, grid.RowCount).Select(i => grid.GetDataRow(i)["MENU_ID"].ToString()).ToArray();
+        }
+
+        private string[] FavoriteDropDown()
+        {
+            Bar menu = F<Bar>("bar_MainMenu");
+            BarSubItem favorite = (BarSubItem)menu.ItemLinks[menu.ItemLinks.Count - 1].Item;
+            return Enumerable.Range(0, favorite.ItemLinks.Count).Select(i => favorite.ItemLinks[i].Item.Caption).ToArray();
         }
 
         [Fact]

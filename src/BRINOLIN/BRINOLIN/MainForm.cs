@@ -727,6 +727,7 @@ namespace BRINOLIN
                         throw new Exception(res.ResultValue);
                     }
                     gridControl_Menu.DataSource = res.TableData;
+                    setDropDownMenu();
 
                     if (panelControl_Menu.Visible)
                     {
@@ -823,6 +824,7 @@ namespace BRINOLIN
                 }
 
                 this.Cursor = Cursors.WaitCursor;
+                setDropDownMenu();
                 DataTable favoriteTable = this.gridControl_Menu.DataSource as DataTable;
                 DataTable table = new DataTable();
                 table.Columns.Add("MENU_ID", typeof(String));
@@ -889,6 +891,7 @@ namespace BRINOLIN
                     throw new Exception(res.ResultValue);
                 }
                 gridControl_Menu.DataSource = res.TableData;
+                setDropDownMenu();
                 this.Cursor = Cursors.Arrow;
             }
             catch (Exception ex)
